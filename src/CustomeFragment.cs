@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
@@ -16,7 +17,11 @@ namespace Insta
 		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
 			View view = inflater.Inflate (Resource.Layout.Customtags, container, false);
+			view.FindViewById<Button> (Resource.Id.AddNewHastag).Click += delegate {
+				Activity.StartActivity (new Intent (Activity, typeof (AddEditHasTagActivity)));
+			};
 			grid = view.FindViewById<GridView> (Resource.Id.gridviewCustom);
+			grid.ItemClick += (sender, e) => Activity.StartActivity (new Intent (Activity, typeof (CustomTagEditandDisplayActivity)).PutExtra ("ID", hastags [e.Position].id));
 			return view;
 		}
 
