@@ -139,7 +139,6 @@ namespace Android.Graphics.Drawables
 
 	public class ColorDrawable : Drawable
 	{
-		public ColorDrawable (Color color) { Color = color; }
-		public Color Color { get; }
+		public ColorDrawable (Color color) { }
 	}
 }
