@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.OS;
@@ -196,9 +195,9 @@ namespace Android.App
 
 		public static int IdOf (string name) => (int)(resource.GetNestedType ("Id").GetField (name)?.GetValue (null) ?? throw new ArgumentException ("No id " + name));
 
-		internal static string ResourceFile (string folder, int id, string extension)
+		internal static string ResourceFile (string folder, string fileName)
 		{
-			string path = Path.Combine (AppDomain.CurrentDomain.BaseDirectory, "Resources", folder, NameOf (id) + extension);
+			string path = Path.Combine (AppDomain.CurrentDomain.BaseDirectory, "Resources", folder, fileName);
 			if (!File.Exists (path))
 				throw new FileNotFoundException ("No resource file " + path);
 			return path;

@@ -2,7 +2,6 @@
 // Resources/layout/<name>.axml and makes a view per element, with its android:id and android:text.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Android.App;
@@ -52,7 +51,7 @@ namespace Android.Views
 
 		public View Inflate (int resource, ViewGroup root, bool attachToRoot)
 		{
-			var view = Make (XElement.Load (Host.ResourceFile ("layout", resource, ".axml")));
+			var view = Make (XElement.Load (Host.ResourceFile ("layout", Host.NameOf (resource) + ".axml")));
 			if (attachToRoot)
 				root.AddView (view);
 			return view;
@@ -93,8 +92,7 @@ namespace Android.Widget
 
 		public void SetText (int resid)
 		{
-			string file = Path.Combine (AppDomain.CurrentDomain.BaseDirectory, "Resources", "values", "Strings.xml");
-			Text = XElement.Load (file).Elements ("string").Single (e => (string)e.Attribute ("name") == Host.NameOf (resid)).Value;
+			Text = XElement.Load (Host.ResourceFile ("values", "Strings.xml")).Elements ("string").Single (e => (string)e.Attribute ("name") == Host.NameOf (resid)).Value;
 		}
 	}
 
@@ -109,8 +107,9 @@ namespace Android.Widget
 
 		public void SetImageResource (int resId)
 		{
-			Host.ResourceFile ("drawable", resId, ".png");
-			Image = Host.NameOf (resId);
+			string name = Host.NameOf (resId);
+			Host.ResourceFile ("drawable", name + ".png");
+			Image = name;
 		}
 	}
 
