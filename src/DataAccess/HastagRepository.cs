@@ -21,11 +21,11 @@ namespace Insta.DataAccess
             var hastagNames = new List<HashTag>();
             using (var conn = new SqliteConnection("Data Source=" + dbPath))
             {
-                using (var appusersCommand = new SqliteCommand("select * from hastags where parentid = @ParentID", conn))
+                using (var command = new SqliteCommand("select * from hastags where parentid = @ParentID", conn))
                 {
-                    appusersCommand.Parameters.AddWithValue("@ParentID", ParentID);
+                    command.Parameters.AddWithValue("@ParentID", ParentID);
                     conn.Open();
-                    SqliteDataReader dr = appusersCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    SqliteDataReader dr = command.ExecuteReader(CommandBehavior.CloseConnection);
                     while (dr.Read())
                     {
                         var hastag = new HashTag();
@@ -44,19 +44,19 @@ namespace Insta.DataAccess
 
         public HashTag GetSelectedHasTag(int ID)
         {
-            var hastagName = new HashTag();
+            var hastag = new HashTag();
             using (var conn = new SqliteConnection("Data Source=" + dbPath))
             {
-                using (var appusersCommand = new SqliteCommand("select * from hastags where id = @ID", conn))
+                using (var command = new SqliteCommand("select * from hastags where id = @ID", conn))
                 {
-                    appusersCommand.Parameters.AddWithValue("@ID", ID);
+                    command.Parameters.AddWithValue("@ID", ID);
                     conn.Open();
-                    SqliteDataReader dr = appusersCommand.ExecuteReader(CommandBehavior.CloseConnection);
+                    SqliteDataReader dr = command.ExecuteReader(CommandBehavior.CloseConnection);
                     if (dr.Read())
                     {
-                        hastagName.Name = dr["hastagName"].ToString();
-                        hastagName.Hastags = dr["hastag"].ToString();
-                        hastagName.ParentId = int.Parse(dr["parentid"].ToString());
+                        hastag.Name = dr["hastagName"].ToString();
+                        hastag.Hastags = dr["hastag"].ToString();
+                        hastag.ParentId = int.Parse(dr["parentid"].ToString());
                     }
                     dr.Close();
                 }
@@ -64,7 +64,7 @@ namespace Insta.DataAccess
                 
                
             }
-            return hastagName;
+            return hastag;
         }
     }
 }
