@@ -144,18 +144,15 @@ namespace Insta
 			string pathToNewDatabase = System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.Personal), dataBaseName);
 			if (!File.Exists (pathToNewDatabase)) {
 				//Get the database that included in the assets of the project
-				Stream dbStream;
-				dbStream = Assets.Open (dataBaseName);
+				Stream dbStream = Assets.Open (dataBaseName);
 
 				// To copy the stram data to file
-				FileStream fs;
-				fs = new FileStream (pathToNewDatabase, FileMode.OpenOrCreate);
+				FileStream fs = new FileStream (pathToNewDatabase, FileMode.OpenOrCreate);
 				// Let's Copy
 
 				byte[] buffer = new byte[1024];
-				int le = buffer.Length;
 				int l;
-				while ((l = dbStream.Read (buffer, 0, le)) > 0) {
+				while ((l = dbStream.Read (buffer, 0, buffer.Length)) > 0) {
 					fs.Write (buffer, 0, l);
 				}
 				// Load that file and close the databse
