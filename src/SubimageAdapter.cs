@@ -21,7 +21,7 @@ namespace Insta
 			Color.Rgb(252, 198, 51), Color.Rgb(172, 158, 149), Color.Rgb(129, 197, 195), Color.Rgb(165, 82, 143), Color.Rgb(133, 30, 99)};
 
         private List<int> SubHastagImage;
-        private int i;
+        private int count;
         private Context context;
         private string[] _SubHastagName;
 
@@ -29,91 +29,91 @@ namespace Insta
         {
             context = c;
             _SubHastagName = SubHastagName;
-            i = SubHastagName.Count();
+            count = SubHastagName.Count();
             mID = parentID;
-            SubHastagImage = GetImageUrl(i, mID);
+            SubHastagImage = GetImageIds(count, mID);
 
         }
 
-        private List<int> GetImageUrl(int i, int pid)
+        private List<int> GetImageIds(int count, int pid)
         {
             SubHastagImage = new List<int>();
 
-            int path = 0;
+            int imageId = 0;
             switch (pid)
             {
                 case 1 :
-                    path =Resource.Drawable.Nature;
+                    imageId = Resource.Drawable.Nature;
                     break;
 
                 case 2:
-                    path = Resource.Drawable.weathert;
+                    imageId = Resource.Drawable.weathert;
                     break;
 
                 case 3:
-                     path = Resource.Drawable.selfie;
+                     imageId = Resource.Drawable.selfie;
                     break;
 
                 case 4:
-                   path = Resource.Drawable.socialmedia;
+                   imageId = Resource.Drawable.socialmedia;
                     break;
 
                 case 5:
-                    path = Resource.Drawable.family;
+                    imageId = Resource.Drawable.family;
                     break;
 
                 case 6:
-                   path = Resource.Drawable.like;
+                   imageId = Resource.Drawable.like;
                     break;
 
                 case 7:
-                    path = Resource.Drawable.mood;
+                    imageId = Resource.Drawable.mood;
                     break;
 
                 case 8:
-                    path = Resource.Drawable.holiday;
+                    imageId = Resource.Drawable.holiday;
                     break;
 
                 case 9:
-                    path = Resource.Drawable.fashion;
+                    imageId = Resource.Drawable.fashion;
                     break;
 
                 case 10:
-                    path = Resource.Drawable.food;
+                    imageId = Resource.Drawable.food;
                     break;
 
                 case 11:
-                    path = Resource.Drawable.sport;
+                    imageId = Resource.Drawable.sport;
                     break;
 
                 case 12:
-                    path = Resource.Drawable.electonics;
+                    imageId = Resource.Drawable.electonics;
                     break;
 
                 case 13:
-                    path = Resource.Drawable.star;
+                    imageId = Resource.Drawable.star;
                     break;
 
                 case 14:
-                   path = Resource.Drawable.travel;
+                   imageId = Resource.Drawable.travel;
                     break;
 
                 case 15:
-                    path = Resource.Drawable.entertentment;
+                    imageId = Resource.Drawable.entertentment;
                     break;
 
                 case 16:
-                    path = Resource.Drawable.Animal;
+                    imageId = Resource.Drawable.Animal;
                     break;
 
                 case 17:
-                    path = Resource.Drawable.other;
+                    imageId = Resource.Drawable.other;
                     break;
             }
 
-            for (int x = 1; x <= i; x++)
+            for (int x = 1; x <= count; x++)
             {
-                SubHastagImage.Add(path);
+                SubHastagImage.Add(imageId);
             }
 
             return SubHastagImage;
@@ -140,8 +140,6 @@ namespace Insta
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            string text = "";
-
             View v;
             if (convertView == null)
             {
@@ -163,8 +161,7 @@ namespace Insta
            
 
             var ishtext = v.FindViewById<TextView>(Resource.Id.sub_text_view);
-            text = _SubHastagName[position];
-            ishtext.SetText(text, TextView.BufferType.Normal);
+            ishtext.SetText(_SubHastagName[position], TextView.BufferType.Normal);
 
 
             return v;
