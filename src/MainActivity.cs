@@ -24,7 +24,7 @@ namespace Insta
 	    static readonly string Tag = "Get more likes + followers";
 		AdView admobview;
 
-		private Android.Graphics.Drawables.ColorDrawable colorDrawable = new Android.Graphics.Drawables.ColorDrawable (Android.Graphics.Color.ParseColor ("#2962FF"));
+		private ColorDrawable colorDrawable = new ColorDrawable (Color.ParseColor ("#2962FF"));
 	
 		private Android.App.Fragment[] _fragments;
 		private AlertDialog dlgAlert ;
